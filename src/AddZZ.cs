@@ -8,6 +8,7 @@ namespace garnelio
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using garnelio.VALLAVO;
+    using eZGOhwHsUbVjUNjdZQ;
     
     
     /// <summary>
@@ -94,18 +95,18 @@ InitializeComponent();
             this.title.Text = z.title;
             switch (z.ztype)
             {
-                case ResourceText.eh1msj65w(2808):
+                case string t when t == ResourceText.eh1msj65w(2808):
                     this.type2.Checked = true;
                     // The handler is called directly because setting Checked to a value it already
                     // has raises no CheckedChanged; the file type starts checked, so its layout
                     // would otherwise not be applied.
                     this.type2_CheckedChanged(null, null);
                     break;
-                case ResourceText.eh1msj65w(2814):
+                case string t when t == ResourceText.eh1msj65w(2814):
                     this.type1.Checked = true;
                     this.skinRadioButton1_CheckedChanged(null, null);
                     break;
-                case ResourceText.eh1msj65w(2820):
+                case string t when t == ResourceText.eh1msj65w(2820):
                     this.type3.Checked = true;
                     this.type3_CheckedChanged(null, null);
                     this.psd.Text = z.psd;

@@ -14,6 +14,8 @@ namespace garnelio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 服务调用在界面线程上同步等待：Mono 的 WCF 客户端会把完成回调投递到这个被阻塞的线程，所以不装窗体同步上下文
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             // Arguments go to the main form; the loop ends when it closes.
             Application.Run(new Form1(Args));
         }

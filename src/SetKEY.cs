@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using Metadata.Handles;
+using eZGOhwHsUbVjUNjdZQ;
 
 namespace garnelio
 {
@@ -32,7 +32,7 @@ namespace garnelio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(Type.GetTypeFromHandle(HandleResolver.GetTypeHandle(33554435)));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(SetKEY));
             this.skinButton1 = new CCWin.SkinControl.SkinButton();
             this.kw = new CCWin.SkinControl.SkinTextBox();
             this.label1 = new System.Windows.Forms.Label();
