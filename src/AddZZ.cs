@@ -205,8 +205,8 @@ InitializeComponent();
                     {
                         string ee = "";
                         // Disabled while the blocking service call runs so a second click cannot
-                        // submit twice; it is re-enabled on every non-success reply, while success
-                        // closes the form.
+                        // submit twice; it is re-enabled after a failed call and on every
+                        // non-success reply, while success closes the form.
                         this.skinButton1.Enabled = false;
                         try
                         {
@@ -239,6 +239,7 @@ InitializeComponent();
                         catch (Exception exception)
                         {
                             MessageBox.Show(ResourceText.eh1msj65w(2996) + exception.ToString());
+                            this.skinButton1.Enabled = true;
                             return;
                         }
                         if (ee == ResourceText.eh1msj65w(3010))
@@ -298,6 +299,7 @@ InitializeComponent();
                     catch (Exception exception)
                     {
                         MessageBox.Show(ResourceText.eh1msj65w(2872) + exception.ToString());
+                        this.skinButton1.Enabled = true;
                         break;
                     }
                     if (r == ResourceText.eh1msj65w(2886))

@@ -63,6 +63,7 @@ namespace garnelio
         /// </summary>
         public static string GetSocket(string s, string ip_, string port_)
         {
+            Socket socket = null;
             try
             {
                 int port = int.Parse(port_.ToString().Trim());
@@ -71,10 +72,8 @@ namespace garnelio
                 IPAddress ip = IPAddress.Parse(host);
                 IPEndPoint ipe = new IPEndPoint(ip, port);
 
-                Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 socket.Connect(ipe);
-
-                Console.ReadLine();
 
                 // Encoding.Default is the system ANSI code page, so the peer must use the same
                 // one.
@@ -102,6 +101,7 @@ namespace garnelio
             }
             catch (ArgumentNullException e) { return "ArgumentNullException : " + e.ToString(); }
             catch (SocketException e) { return "SocketException : " + e.ToString(); }
+            finally { socket?.Close(); }
         }
 
 

@@ -192,8 +192,14 @@ public class JobTests : IDisposable
             Get<SkinTextBox>(d, "url").Text = "http://c/";
             Click(d, "skinButton1");
             stayed = d.Visible && Get<SkinButton>(d, "skinButton1").Enabled;
+            // 读不到的文件：报错后仍可再提交
+            Get<SkinRadioButton>(d, "type2").Checked = true;
+            Get<SkinTextBox>(d, "url").Text = Path.Combine(Path.GetTempPath(), "no-such-file.bin");
+            Click(d, "skinButton1");
+            stayed &= d.Visible && Get<SkinButton>(d, "skinButton1").Enabled;
         });
-        Assert.Equal(new[] { "2826", "2846", "2940wrong apiKey" }, answered);
+        Assert.Equal(new[] { "2826", "2846", "2940wrong apiKey" }, answered.Take(3));
+        Assert.StartsWith("2872System.IO.FileNotFoundException", answered[3]);
         Assert.True(stayed);
         Assert.Equal(0, xk.GetList("", 1).count);
     }
@@ -222,8 +228,10 @@ public class JobTests : IDisposable
         Select(f, 1);
         Dialog<AddZZ>(f, "edit", d =>
         {
-            Get<SkinTextBox>(d, "url").Text = path;
+            Get<SkinTextBox>(d, "url").Text = path + ".missing";
             Get<SkinCheckBox>(d, "skinCheckBox1").Checked = true;
+            Click(d, "skinButton1");
+            Get<SkinTextBox>(d, "url").Text = path;
             Click(d, "skinButton1");
         });
         string hash = xk.GetList("doc2", 1).zlist.Single().hash;
@@ -239,6 +247,8 @@ public class JobTests : IDisposable
             Click(d, "skinButton1");
         });
         Assert.Equal("pw True", loaded);
+        Assert.StartsWith("2996System.IO.FileNotFoundException", answered[1]);
+        answered.RemoveAt(1);
         Assert.Equal(new[] { "3052", "3052", "2970" }, answered);
     }
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -45,7 +44,6 @@ public class NetUtilsTests
     [Fact]
     public void GetSocketSendsAndReadsOneReply()
     {
-        Console.SetIn(new StringReader(""));
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
