@@ -8,7 +8,6 @@ namespace garnelio
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using garnelio.VALLAVO;
-    using eZGOhwHsUbVjUNjdZQ;
     
     
     /// <summary>
@@ -80,33 +79,33 @@ InitializeComponent();
             // content-changed checkbox, type selection) never runs for a new entry.
             if (mode == 0)
             {
-                this.Text = ResourceText.eh1msj65w(2754);
-                this.skinButton1.Text = ResourceText.eh1msj65w(2766);
+                this.Text = ResourceText.GetString(2754);
+                this.skinButton1.Text = ResourceText.GetString(2766);
                 // In add mode the file type is preselected by the designer, so a path can only
                 // come from the browse button.
                 url.ReadOnly = true;
                 return;
             }
-            this.Text = ResourceText.eh1msj65w(2776);
+            this.Text = ResourceText.GetString(2776);
             this.Text += z.title;
-            this.Text += ResourceText.eh1msj65w(2792);
-            this.skinButton1.Text = ResourceText.eh1msj65w(2798);
+            this.Text += ResourceText.GetString(2792);
+            this.skinButton1.Text = ResourceText.GetString(2798);
             this.skinCheckBox1.Visible = true;
             this.title.Text = z.title;
             switch (z.ztype)
             {
-                case string t when t == ResourceText.eh1msj65w(2808):
+                case string t when t == ResourceText.GetString(2808):
                     this.type2.Checked = true;
                     // The handler is called directly because setting Checked to a value it already
                     // has raises no CheckedChanged; the file type starts checked, so its layout
                     // would otherwise not be applied.
                     this.type2_CheckedChanged(null, null);
                     break;
-                case string t when t == ResourceText.eh1msj65w(2814):
+                case string t when t == ResourceText.GetString(2814):
                     this.type1.Checked = true;
                     this.skinRadioButton1_CheckedChanged(null, null);
                     break;
-                case string t when t == ResourceText.eh1msj65w(2820):
+                case string t when t == ResourceText.GetString(2820):
                     this.type3.Checked = true;
                     this.type3_CheckedChanged(null, null);
                     this.psd.Text = z.psd;
@@ -173,7 +172,7 @@ InitializeComponent();
         {
             if ((this.title.Text.Trim() == ""))
             {
-                MessageBox.Show(ResourceText.eh1msj65w(2826));
+                MessageBox.Show(ResourceText.GetString(2826));
                 return;
             }
             // Service type codes: file is 0, plain link 1, link with password 2; 1 is kept if no
@@ -199,7 +198,7 @@ InitializeComponent();
                     // unchanged content is sent as it is.
                     if (((this.url.Text.Trim() == "") && this.skinCheckBox1.Checked))
                     {
-                        MessageBox.Show(ResourceText.eh1msj65w(2970));
+                        MessageBox.Show(ResourceText.GetString(2970));
                     }
                     else
                     {
@@ -222,7 +221,7 @@ InitializeComponent();
                                 // "C:\a.b\movie.part.zip" gives "zip"; a path with no dot gives
                                 // the whole path.
                                 string[] ss = this.url.Text.Trim().Split('.');
-                                string ttt = ResourceText.eh1msj65w(2990) + ss[ss.Length - 1].ToString();
+                                string ttt = ResourceText.GetString(2990) + ss[ss.Length - 1].ToString();
                                 // For a changed file the content argument is empty and the bytes
                                 // carry the file.
                                 ee = xk.EditZhongzi(apiKey, this.z.id, this.title.Text.Trim(), v, "", this.skinCheckBox1.Checked, this.GetBytesByPath(this.url.Text.Trim()), ttt,"");
@@ -238,17 +237,17 @@ InitializeComponent();
                         }
                         catch (Exception exception)
                         {
-                            MessageBox.Show(ResourceText.eh1msj65w(2996) + exception.ToString());
+                            MessageBox.Show(ResourceText.GetString(2996) + exception.ToString());
                             this.skinButton1.Enabled = true;
                             return;
                         }
-                        if (ee == ResourceText.eh1msj65w(3010))
+                        if (ee == ResourceText.GetString(3010))
                         {
-                            MessageBox.Show(ResourceText.eh1msj65w(3016));
+                            MessageBox.Show(ResourceText.GetString(3016));
                         }
-                        else if (ee == ResourceText.eh1msj65w(3046))
+                        else if (ee == ResourceText.GetString(3046))
                         {
-                            MessageBox.Show(ResourceText.eh1msj65w(3052));
+                            MessageBox.Show(ResourceText.GetString(3052));
                             // The main list is refreshed before closing so the new data shows at
                             // once.
                             this.f.Shuaxin();
@@ -256,7 +255,7 @@ InitializeComponent();
                         }
                         else
                         {
-                            MessageBox.Show(ResourceText.eh1msj65w(3064) + ee);
+                            MessageBox.Show(ResourceText.GetString(3064) + ee);
                         }
                         this.skinButton1.Enabled = true;
                     }
@@ -266,7 +265,7 @@ InitializeComponent();
                     // Adding always needs content, whatever the type.
                     if (this.url.Text.Trim() == "")
                     {
-                        MessageBox.Show(ResourceText.eh1msj65w(2846));
+                        MessageBox.Show(ResourceText.GetString(2846));
                         return;
                     }
                     string r = "";
@@ -279,7 +278,7 @@ InitializeComponent();
                             case 0:
                                 {
                                     string[] ss = this.url.Text.Trim().Split('.');
-                                    string ttt = ResourceText.eh1msj65w(2866) + ss[ss.Length - 1].ToString();
+                                    string ttt = ResourceText.GetString(2866) + ss[ss.Length - 1].ToString();
                                     byte[] bytes = GetBytesByPath(this.url.Text.Trim());
                                     // A file upload sends an empty content string and passes the
                                     // bytes plus the extension-based name.
@@ -298,24 +297,24 @@ InitializeComponent();
                     }
                     catch (Exception exception)
                     {
-                        MessageBox.Show(ResourceText.eh1msj65w(2872) + exception.ToString());
+                        MessageBox.Show(ResourceText.GetString(2872) + exception.ToString());
                         this.skinButton1.Enabled = true;
                         break;
                     }
-                    if (r == ResourceText.eh1msj65w(2886))
+                    if (r == ResourceText.GetString(2886))
                     {
-                        MessageBox.Show(ResourceText.eh1msj65w(2892));
+                        MessageBox.Show(ResourceText.GetString(2892));
                     }
-                    else if (r==ResourceText.eh1msj65w(2922))
+                    else if (r==ResourceText.GetString(2922))
                     {
-                        MessageBox.Show(ResourceText.eh1msj65w(2928));
+                        MessageBox.Show(ResourceText.GetString(2928));
                         // Refresh happens before close, as in the edit branch.
                         this.f.Shuaxin();
                         this.Close();
                     }
                     else
                     {
-                        MessageBox.Show(ResourceText.eh1msj65w(2940) + r);
+                        MessageBox.Show(ResourceText.GetString(2940) + r);
                     }
                     this.skinButton1.Enabled = true;
                     break;
@@ -421,11 +420,11 @@ InitializeComponent();
                 this.skinButton2.DownBack = null;
                 this.skinButton2.Location = new System.Drawing.Point(352, 290);
                 this.skinButton2.MouseBack = null;
-                this.skinButton2.Name = ResourceText.eh1msj65w(3094);
+                this.skinButton2.Name = ResourceText.GetString(3094);
                 this.skinButton2.NormlBack = null;
                 this.skinButton2.Size = new System.Drawing.Size(69, 31);
                 this.skinButton2.TabIndex = 21;
-                this.skinButton2.Text = ResourceText.eh1msj65w(3120);
+                this.skinButton2.Text = ResourceText.GetString(3120);
                 this.skinButton2.UseVisualStyleBackColor = false;
                 this.skinButton2.Click += new System.EventHandler(this.skinButton2_Click);
                 // 
@@ -438,11 +437,11 @@ InitializeComponent();
                 this.skinButton1.DownBack = null;
                 this.skinButton1.Location = new System.Drawing.Point(228, 290);
                 this.skinButton1.MouseBack = null;
-                this.skinButton1.Name = ResourceText.eh1msj65w(3130);
+                this.skinButton1.Name = ResourceText.GetString(3130);
                 this.skinButton1.NormlBack = null;
                 this.skinButton1.Size = new System.Drawing.Size(69, 31);
                 this.skinButton1.TabIndex = 20;
-                this.skinButton1.Text = ResourceText.eh1msj65w(3156);
+                this.skinButton1.Text = ResourceText.GetString(3156);
                 this.skinButton1.UseVisualStyleBackColor = false;
                 this.skinButton1.Click += new System.EventHandler(this.skinButton1_Click);
                 // 
@@ -456,7 +455,7 @@ InitializeComponent();
                 this.title.IsPasswordChat = '\0';
                 this.title.IsSystemPasswordChar = false;
                 this.title.Lines = new string[] {
-        ResourceText.eh1msj65w(3166)};
+        ResourceText.GetString(3166)};
                 this.title.Location = new System.Drawing.Point(103, 68);
                 this.title.Margin = new System.Windows.Forms.Padding(0);
                 this.title.MaxLength = 32767;
@@ -464,7 +463,7 @@ InitializeComponent();
                 this.title.MouseBack = null;
                 this.title.MouseState = CCWin.SkinClass.ControlState.Normal;
                 this.title.Multiline = true;
-                this.title.Name = ResourceText.eh1msj65w(3172);
+                this.title.Name = ResourceText.GetString(3172);
                 this.title.NormlBack = null;
                 this.title.Padding = new System.Windows.Forms.Padding(6);
                 this.title.ReadOnly = false;
@@ -473,19 +472,19 @@ InitializeComponent();
                 // 
                 this.title.SkinTxt.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 this.title.SkinTxt.Dock = System.Windows.Forms.DockStyle.Fill;
-                this.title.SkinTxt.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3186), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.title.SkinTxt.Font = new System.Drawing.Font(ResourceText.GetString(3186), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.title.SkinTxt.Location = new System.Drawing.Point(6, 6);
                 this.title.SkinTxt.Multiline = true;
-                this.title.SkinTxt.Name = ResourceText.eh1msj65w(3198);
+                this.title.SkinTxt.Name = ResourceText.GetString(3198);
                 this.title.SkinTxt.Size = new System.Drawing.Size(514, 18);
                 this.title.SkinTxt.TabIndex = 0;
-                this.title.SkinTxt.Text = ResourceText.eh1msj65w(3218);
+                this.title.SkinTxt.Text = ResourceText.GetString(3218);
                 this.title.SkinTxt.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
                 this.title.SkinTxt.WaterText = "";
                 this.title.ScrollBars = System.Windows.Forms.ScrollBars.None;
                 this.title.Size = new System.Drawing.Size(526, 30);
                 this.title.TabIndex = 19;
-                this.title.Text = ResourceText.eh1msj65w(3224);
+                this.title.Text = ResourceText.GetString(3224);
                 this.title.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
                 this.title.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
                 this.title.WaterText = "";
@@ -497,19 +496,19 @@ InitializeComponent();
                 // 
                 this.label1.AutoSize = true;
                 this.label1.Location = new System.Drawing.Point(23, 79);
-                this.label1.Name = ResourceText.eh1msj65w(3230);
+                this.label1.Name = ResourceText.GetString(3230);
                 this.label1.Size = new System.Drawing.Size(77, 14);
                 this.label1.TabIndex = 18;
-                this.label1.Text = ResourceText.eh1msj65w(3246);
+                this.label1.Text = ResourceText.GetString(3246);
                 // 
                 // label3
                 // 
                 this.label3.AutoSize = true;
                 this.label3.Location = new System.Drawing.Point(23, 130);
-                this.label3.Name = ResourceText.eh1msj65w(3260);
+                this.label3.Name = ResourceText.GetString(3260);
                 this.label3.Size = new System.Drawing.Size(77, 14);
                 this.label3.TabIndex = 24;
-                this.label3.Text = ResourceText.eh1msj65w(3276);
+                this.label3.Text = ResourceText.GetString(3276);
                 // 
                 // type1
                 // 
@@ -517,17 +516,17 @@ InitializeComponent();
                 this.type1.BackColor = System.Drawing.Color.Transparent;
                 this.type1.ControlState = CCWin.SkinClass.ControlState.Normal;
                 this.type1.DownBack = null;
-                this.type1.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3290), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.type1.Font = new System.Drawing.Font(ResourceText.GetString(3290), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.type1.Location = new System.Drawing.Point(102, 127);
                 this.type1.MouseBack = null;
-                this.type1.Name = ResourceText.eh1msj65w(3302);
+                this.type1.Name = ResourceText.GetString(3302);
                 this.type1.NormlBack = null;
                 this.type1.SelectedDownBack = null;
                 this.type1.SelectedMouseBack = null;
                 this.type1.SelectedNormlBack = null;
                 this.type1.Size = new System.Drawing.Size(71, 21);
                 this.type1.TabIndex = 25;
-                this.type1.Text = ResourceText.eh1msj65w(3316);
+                this.type1.Text = ResourceText.GetString(3316);
                 this.type1.UseVisualStyleBackColor = false;
                 this.type1.CheckedChanged += new System.EventHandler(this.skinRadioButton1_CheckedChanged);
                 // 
@@ -538,17 +537,17 @@ InitializeComponent();
                 this.type2.Checked = true;
                 this.type2.ControlState = CCWin.SkinClass.ControlState.Normal;
                 this.type2.DownBack = null;
-                this.type2.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3330), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.type2.Font = new System.Drawing.Font(ResourceText.GetString(3330), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.type2.Location = new System.Drawing.Point(191, 127);
                 this.type2.MouseBack = null;
-                this.type2.Name = ResourceText.eh1msj65w(3342);
+                this.type2.Name = ResourceText.GetString(3342);
                 this.type2.NormlBack = null;
                 this.type2.SelectedDownBack = null;
                 this.type2.SelectedMouseBack = null;
                 this.type2.SelectedNormlBack = null;
                 this.type2.Size = new System.Drawing.Size(74, 21);
                 this.type2.TabIndex = 26;
-                this.type2.Text = ResourceText.eh1msj65w(3356);
+                this.type2.Text = ResourceText.GetString(3356);
                 this.type2.UseVisualStyleBackColor = false;
                 this.type2.CheckedChanged += new System.EventHandler(this.type2_CheckedChanged);
                 // 
@@ -556,10 +555,10 @@ InitializeComponent();
                 // 
                 this.label4.AutoSize = true;
                 this.label4.Location = new System.Drawing.Point(23, 188);
-                this.label4.Name = ResourceText.eh1msj65w(3368);
+                this.label4.Name = ResourceText.GetString(3368);
                 this.label4.Size = new System.Drawing.Size(77, 14);
                 this.label4.TabIndex = 27;
-                this.label4.Text = ResourceText.eh1msj65w(3384);
+                this.label4.Text = ResourceText.GetString(3384);
                 // 
                 // url
                 // 
@@ -571,7 +570,7 @@ InitializeComponent();
                 this.url.IsPasswordChat = '\0';
                 this.url.IsSystemPasswordChar = false;
                 this.url.Lines = new string[] {
-        ResourceText.eh1msj65w(3398)};
+        ResourceText.GetString(3398)};
                 this.url.Location = new System.Drawing.Point(102, 177);
                 this.url.Margin = new System.Windows.Forms.Padding(0);
                 this.url.MaxLength = 32767;
@@ -579,7 +578,7 @@ InitializeComponent();
                 this.url.MouseBack = null;
                 this.url.MouseState = CCWin.SkinClass.ControlState.Normal;
                 this.url.Multiline = true;
-                this.url.Name = ResourceText.eh1msj65w(3404);
+                this.url.Name = ResourceText.GetString(3404);
                 this.url.NormlBack = null;
                 this.url.Padding = new System.Windows.Forms.Padding(6);
                 this.url.ReadOnly = false;
@@ -588,19 +587,19 @@ InitializeComponent();
                 // 
                 this.url.SkinTxt.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 this.url.SkinTxt.Dock = System.Windows.Forms.DockStyle.Fill;
-                this.url.SkinTxt.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3414), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.url.SkinTxt.Font = new System.Drawing.Font(ResourceText.GetString(3414), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.url.SkinTxt.Location = new System.Drawing.Point(6, 6);
                 this.url.SkinTxt.Multiline = true;
-                this.url.SkinTxt.Name = ResourceText.eh1msj65w(3426);
+                this.url.SkinTxt.Name = ResourceText.GetString(3426);
                 this.url.SkinTxt.Size = new System.Drawing.Size(425, 18);
                 this.url.SkinTxt.TabIndex = 0;
-                this.url.SkinTxt.Text = ResourceText.eh1msj65w(3446);
+                this.url.SkinTxt.Text = ResourceText.GetString(3446);
                 this.url.SkinTxt.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
                 this.url.SkinTxt.WaterText = "";
                 this.url.ScrollBars = System.Windows.Forms.ScrollBars.None;
                 this.url.Size = new System.Drawing.Size(437, 30);
                 this.url.TabIndex = 28;
-                this.url.Text = ResourceText.eh1msj65w(3452);
+                this.url.Text = ResourceText.GetString(3452);
                 this.url.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
                 this.url.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
                 this.url.WaterText = "";
@@ -619,11 +618,11 @@ InitializeComponent();
                 this.skinButton3.DownBack = null;
                 this.skinButton3.Location = new System.Drawing.Point(553, 176);
                 this.skinButton3.MouseBack = null;
-                this.skinButton3.Name = ResourceText.eh1msj65w(3458);
+                this.skinButton3.Name = ResourceText.GetString(3458);
                 this.skinButton3.NormlBack = null;
                 this.skinButton3.Size = new System.Drawing.Size(76, 31);
                 this.skinButton3.TabIndex = 29;
-                this.skinButton3.Text = ResourceText.eh1msj65w(3484);
+                this.skinButton3.Text = ResourceText.GetString(3484);
                 this.skinButton3.UseVisualStyleBackColor = false;
                 this.skinButton3.Click += new System.EventHandler(this.skinButton3_Click);
                 // 
@@ -633,17 +632,17 @@ InitializeComponent();
                 this.skinCheckBox1.BackColor = System.Drawing.Color.Transparent;
                 this.skinCheckBox1.ControlState = CCWin.SkinClass.ControlState.Normal;
                 this.skinCheckBox1.DownBack = null;
-                this.skinCheckBox1.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3496), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.skinCheckBox1.Font = new System.Drawing.Font(ResourceText.GetString(3496), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.skinCheckBox1.Location = new System.Drawing.Point(101, 210);
                 this.skinCheckBox1.MouseBack = null;
-                this.skinCheckBox1.Name = ResourceText.eh1msj65w(3508);
+                this.skinCheckBox1.Name = ResourceText.GetString(3508);
                 this.skinCheckBox1.NormlBack = null;
                 this.skinCheckBox1.SelectedDownBack = null;
                 this.skinCheckBox1.SelectedMouseBack = null;
                 this.skinCheckBox1.SelectedNormlBack = null;
                 this.skinCheckBox1.Size = new System.Drawing.Size(123, 21);
                 this.skinCheckBox1.TabIndex = 30;
-                this.skinCheckBox1.Text = ResourceText.eh1msj65w(3538);
+                this.skinCheckBox1.Text = ResourceText.GetString(3538);
                 this.skinCheckBox1.UseVisualStyleBackColor = false;
                 this.skinCheckBox1.Visible = false;
                 // 
@@ -653,29 +652,29 @@ InitializeComponent();
                 this.type3.BackColor = System.Drawing.Color.Transparent;
                 this.type3.ControlState = CCWin.SkinClass.ControlState.Normal;
                 this.type3.DownBack = null;
-                this.type3.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3558), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.type3.Font = new System.Drawing.Font(ResourceText.GetString(3558), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.type3.Location = new System.Drawing.Point(284, 127);
                 this.type3.MouseBack = null;
-                this.type3.Name = ResourceText.eh1msj65w(3570);
+                this.type3.Name = ResourceText.GetString(3570);
                 this.type3.NormlBack = null;
                 this.type3.SelectedDownBack = null;
                 this.type3.SelectedMouseBack = null;
                 this.type3.SelectedNormlBack = null;
                 this.type3.Size = new System.Drawing.Size(74, 21);
                 this.type3.TabIndex = 31;
-                this.type3.Text = ResourceText.eh1msj65w(3584);
+                this.type3.Text = ResourceText.GetString(3584);
                 this.type3.UseVisualStyleBackColor = false;
                 this.type3.CheckedChanged += new System.EventHandler(this.type3_CheckedChanged);
                 // 
                 // label2
                 // 
                 this.label2.AutoSize = true;
-                this.label2.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3596), 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.label2.Font = new System.Drawing.Font(ResourceText.GetString(3596), 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.label2.Location = new System.Drawing.Point(23, 245);
-                this.label2.Name = ResourceText.eh1msj65w(3604);
+                this.label2.Name = ResourceText.GetString(3604);
                 this.label2.Size = new System.Drawing.Size(77, 14);
                 this.label2.TabIndex = 32;
-                this.label2.Text = ResourceText.eh1msj65w(3620);
+                this.label2.Text = ResourceText.GetString(3620);
                 this.label2.Visible = false;
                 // 
                 // psd
@@ -688,7 +687,7 @@ InitializeComponent();
                 this.psd.IsPasswordChat = '\0';
                 this.psd.IsSystemPasswordChar = false;
                 this.psd.Lines = new string[] {
-        ResourceText.eh1msj65w(3634)};
+        ResourceText.GetString(3634)};
                 this.psd.Location = new System.Drawing.Point(102, 236);
                 this.psd.Margin = new System.Windows.Forms.Padding(0);
                 this.psd.MaxLength = 32767;
@@ -696,7 +695,7 @@ InitializeComponent();
                 this.psd.MouseBack = null;
                 this.psd.MouseState = CCWin.SkinClass.ControlState.Normal;
                 this.psd.Multiline = false;
-                this.psd.Name = ResourceText.eh1msj65w(3640);
+                this.psd.Name = ResourceText.GetString(3640);
                 this.psd.NormlBack = null;
                 this.psd.Padding = new System.Windows.Forms.Padding(6);
                 this.psd.ReadOnly = false;
@@ -705,18 +704,18 @@ InitializeComponent();
                 // 
                 this.psd.SkinTxt.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 this.psd.SkinTxt.Dock = System.Windows.Forms.DockStyle.Fill;
-                this.psd.SkinTxt.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3650), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.psd.SkinTxt.Font = new System.Drawing.Font(ResourceText.GetString(3650), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.psd.SkinTxt.Location = new System.Drawing.Point(6, 6);
-                this.psd.SkinTxt.Name = ResourceText.eh1msj65w(3662);
+                this.psd.SkinTxt.Name = ResourceText.GetString(3662);
                 this.psd.SkinTxt.Size = new System.Drawing.Size(155, 16);
                 this.psd.SkinTxt.TabIndex = 0;
-                this.psd.SkinTxt.Text = ResourceText.eh1msj65w(3682);
+                this.psd.SkinTxt.Text = ResourceText.GetString(3682);
                 this.psd.SkinTxt.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
                 this.psd.SkinTxt.WaterText = "";
                 this.psd.ScrollBars = System.Windows.Forms.ScrollBars.None;
                 this.psd.Size = new System.Drawing.Size(167, 28);
                 this.psd.TabIndex = 29;
-                this.psd.Text = ResourceText.eh1msj65w(3688);
+                this.psd.Text = ResourceText.GetString(3688);
                 this.psd.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
                 this.psd.Visible = false;
                 this.psd.WaterColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(127)))), ((int)(((byte)(127)))));
@@ -743,14 +742,14 @@ InitializeComponent();
                 this.Controls.Add(this.skinButton1);
                 this.Controls.Add(this.title);
                 this.Controls.Add(this.label1);
-                this.Font = new System.Drawing.Font(ResourceText.eh1msj65w(3694), 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                this.Font = new System.Drawing.Font(ResourceText.GetString(3694), 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-                this.Icon = ((System.Drawing.Icon)(resources.GetObject(ResourceText.eh1msj65w(3702))));
+                this.Icon = ((System.Drawing.Icon)(resources.GetObject(ResourceText.GetString(3702))));
                 this.KeyPreview = true;
                 this.MaximizeBox = false;
                 this.MinimizeBox = false;
-                this.Name = ResourceText.eh1msj65w(3726);
-                this.Text = ResourceText.eh1msj65w(3740);
+                this.Name = ResourceText.GetString(3726);
+                this.Text = ResourceText.GetString(3740);
                 this.Load += new System.EventHandler(this.AddZZ_Load);
                 this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AddZZ_KeyPress);
                 this.ResumeLayout(false);

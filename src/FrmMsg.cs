@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using eZGOhwHsUbVjUNjdZQ;
 using garnelio.VALLAVO;
 
 namespace garnelio

@@ -3,7 +3,6 @@ using System.Net;
 using System.Management;
 using System.Net.Sockets;
 using System.Text;
-using eZGOhwHsUbVjUNjdZQ;
 
 namespace garnelio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using eZGOhwHsUbVjUNjdZQ;
 
 namespace garnelio
 {
@@ -45,11 +44,11 @@ namespace garnelio
             this.skinButton1.DownBack = null;
             this.skinButton1.Location = new System.Drawing.Point(88, 111);
             this.skinButton1.MouseBack = null;
-            this.skinButton1.Name = ResourceText.Get(0);
+            this.skinButton1.Name = ResourceText.GetString(0);
             this.skinButton1.NormlBack = null;
             this.skinButton1.Size = new System.Drawing.Size(69, 31);
             this.skinButton1.TabIndex = 16;
-            this.skinButton1.Text = ResourceText.Get(26);
+            this.skinButton1.Text = ResourceText.GetString(26);
             this.skinButton1.UseVisualStyleBackColor = false;
             this.skinButton1.Click += new System.EventHandler(this.skinButton1_Click);
             this.kw.BackColor = System.Drawing.Color.Transparent;
@@ -61,7 +60,7 @@ namespace garnelio
             this.kw.IsSystemPasswordChar = false;
             this.kw.Lines = new string[]
             {
-                ResourceText.Get(36)
+                ResourceText.GetString(36)
             };
             this.kw.Location = new System.Drawing.Point(151, 58);
             this.kw.Margin = new System.Windows.Forms.Padding(0);
@@ -70,7 +69,7 @@ namespace garnelio
             this.kw.MouseBack = null;
             this.kw.MouseState = CCWin.SkinClass.ControlState.Normal;
             this.kw.Multiline = true;
-            this.kw.Name = ResourceText.Get(42);
+            this.kw.Name = ResourceText.GetString(42);
             this.kw.NormlBack = null;
             this.kw.Padding = new System.Windows.Forms.Padding(6);
             this.kw.ReadOnly = false;
@@ -78,27 +77,27 @@ namespace garnelio
             this.kw.Size = new System.Drawing.Size(213, 30);
             this.kw.SkinTxt.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.kw.SkinTxt.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.kw.SkinTxt.Font = new System.Drawing.Font(ResourceText.Get(50), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.kw.SkinTxt.Font = new System.Drawing.Font(ResourceText.GetString(50), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             this.kw.SkinTxt.Location = new System.Drawing.Point(6, 6);
             this.kw.SkinTxt.Multiline = true;
-            this.kw.SkinTxt.Name = ResourceText.Get(62);
+            this.kw.SkinTxt.Name = ResourceText.GetString(62);
             this.kw.SkinTxt.Size = new System.Drawing.Size(201, 18);
             this.kw.SkinTxt.TabIndex = 0;
-            this.kw.SkinTxt.Text = ResourceText.Get(82);
+            this.kw.SkinTxt.Text = ResourceText.GetString(82);
             this.kw.SkinTxt.WaterColor = System.Drawing.Color.FromArgb(127, 127, 127);
             this.kw.SkinTxt.WaterText = "";
             this.kw.TabIndex = 15;
-            this.kw.Text = ResourceText.Get(88);
+            this.kw.Text = ResourceText.GetString(88);
             this.kw.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
             this.kw.WaterColor = System.Drawing.Color.FromArgb(127, 127, 127);
             this.kw.WaterText = "";
             this.kw.WordWrap = true;
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(17, 69);
-            this.label1.Name = ResourceText.Get(94);
+            this.label1.Name = ResourceText.GetString(94);
             this.label1.Size = new System.Drawing.Size(133, 14);
             this.label1.TabIndex = 14;
-            this.label1.Text = ResourceText.Get(110);
+            this.label1.Text = ResourceText.GetString(110);
             this.skinButton2.BackColor = System.Drawing.Color.Transparent;
             this.skinButton2.BaseColor = System.Drawing.Color.Silver;
             this.skinButton2.BorderColor = System.Drawing.Color.FromArgb(64, 64, 64);
@@ -106,11 +105,11 @@ namespace garnelio
             this.skinButton2.DownBack = null;
             this.skinButton2.Location = new System.Drawing.Point(225, 111);
             this.skinButton2.MouseBack = null;
-            this.skinButton2.Name = ResourceText.Get(132);
+            this.skinButton2.Name = ResourceText.GetString(132);
             this.skinButton2.NormlBack = null;
             this.skinButton2.Size = new System.Drawing.Size(69, 31);
             this.skinButton2.TabIndex = 17;
-            this.skinButton2.Text = ResourceText.Get(158);
+            this.skinButton2.Text = ResourceText.GetString(158);
             this.skinButton2.UseVisualStyleBackColor = false;
             this.skinButton2.Click += new System.EventHandler(this.skinButton2_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
@@ -120,13 +119,13 @@ namespace garnelio
             base.Controls.Add(this.skinButton1);
             base.Controls.Add(this.kw);
             base.Controls.Add(this.label1);
-            base.Font = new System.Drawing.Font(ResourceText.Get(168), 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            base.Font = new System.Drawing.Font(ResourceText.GetString(168), 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            base.Icon = (System.Drawing.Icon)resources.GetObject(ResourceText.Get(176));
+            base.Icon = (System.Drawing.Icon)resources.GetObject(ResourceText.GetString(176));
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            base.Name = ResourceText.Get(200);
-            this.Text = ResourceText.Get(216);
+            base.Name = ResourceText.GetString(200);
+            this.Text = ResourceText.GetString(216);
             base.Load += new System.EventHandler(this.SetKEY_Load);
             base.ResumeLayout(false);
             base.PerformLayout();
@@ -156,7 +155,7 @@ namespace garnelio
             string text = this.kw.Text.Trim();
             if (text == "")
             {
-                System.Windows.Forms.MessageBox.Show(ResourceText.Get(234));
+                System.Windows.Forms.MessageBox.Show(ResourceText.GetString(234));
                 return;
             }
             this.f.SetKeyFun(text);

@@ -1,22 +1,12 @@
 // Stand-in for the program's hidden-strings store. The real texts are hidden and are not
 // decoded here: every id gives a placeholder made from its digits.
-namespace eZGOhwHsUbVjUNjdZQ
+namespace garnelio
 {
     public static class ResourceText
     {
         public static string GetString(int id)
         {
             return id.ToString();
-        }
-
-        public static string Get(int id)
-        {
-            return GetString(id);
-        }
-
-        public static string eh1msj65w(int id)
-        {
-            return GetString(id);
         }
     }
 }

@@ -12,7 +12,7 @@ using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Text;
 using System.Threading;
-using eZGOhwHsUbVjUNjdZQ;
+using garnelio;
 using garnelio.VALLAVO;
 
 namespace ServiceStub
