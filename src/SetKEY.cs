@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 
 namespace garnelio
 {
@@ -18,7 +17,6 @@ namespace garnelio
 
         private Form1 f;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -28,7 +26,6 @@ namespace garnelio
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(SetKEY));
@@ -131,25 +128,21 @@ namespace garnelio
             base.PerformLayout();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public SetKEY(Form1 f_)
         {
             this.InitializeComponent();
             this.f = f_;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetKEY_Load(object sender, EventArgs e)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void skinButton2_Click(object sender, EventArgs e)
         {
             base.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void skinButton1_Click(object sender, EventArgs e)
         {
             string text = this.kw.Text.Trim();

@@ -1,5 +1,4 @@
 using System.CodeDom.Compiler;
-using System.Runtime.CompilerServices;
 
 namespace garnelio.Properties
 {
@@ -10,19 +9,16 @@ namespace garnelio.Properties
 
         public static Settings Default
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return defaultInstance;
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Settings()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static Settings()
         {
             Settings.defaultInstance = (Settings)System.Configuration.SettingsBase.Synchronized(new Settings());

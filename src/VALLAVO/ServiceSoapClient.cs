@@ -3,37 +3,30 @@ namespace garnelio.VALLAVO {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class ServiceSoapClient : System.ServiceModel.ClientBase<ServiceSoap>, ServiceSoap {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServiceSoapClient() {
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServiceSoapClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServiceSoapClient(string endpointConfigurationName, string remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServiceSoapClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(endpointConfigurationName, remoteAddress) {
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServiceSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         DelZhongziResponse ServiceSoap.DelZhongzi(DelZhongziRequest request) {
             return base.Channel.DelZhongzi(request);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string DelZhongzi(string apiKey, int id) {
             DelZhongziRequest inValue = new DelZhongziRequest();
             inValue.Body = new DelZhongziRequestBody();
@@ -43,13 +36,11 @@ namespace garnelio.VALLAVO {
             return retVal.Body.DelZhongziResult;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         AddZhongziResponse ServiceSoap.AddZhongzi(AddZhongziRequest request) {
             return base.Channel.AddZhongzi(request);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string AddZhongzi(string apiKey, string title, int ztype, string zCont, byte[] zCont2, string geshi, string psd) {
             AddZhongziRequest inValue = new AddZhongziRequest();
             inValue.Body = new AddZhongziRequestBody();
@@ -64,13 +55,11 @@ namespace garnelio.VALLAVO {
             return retVal.Body.AddZhongziResult;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         EditZhongziResponse ServiceSoap.EditZhongzi(EditZhongziRequest request) {
             return base.Channel.EditZhongzi(request);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string EditZhongzi(string apiKey, int id, string title, int ztype, string zCont, bool editFile, byte[] zCont2, string geshi, string psd) {
             EditZhongziRequest inValue = new EditZhongziRequest();
             inValue.Body = new EditZhongziRequestBody();
@@ -87,18 +76,15 @@ namespace garnelio.VALLAVO {
             return retVal.Body.EditZhongziResult;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AddDownCount(int id) {
             base.Channel.AddDownCount(id);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         GetUpdateListResponse ServiceSoap.GetUpdateList(GetUpdateListRequest request) {
             return base.Channel.GetUpdateList(request);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ZhongziClass[] GetUpdateList(int lastID) {
             GetUpdateListRequest inValue = new GetUpdateListRequest();
             inValue.Body = new GetUpdateListRequestBody();
@@ -107,13 +93,11 @@ namespace garnelio.VALLAVO {
             return retVal.Body.GetUpdateListResult;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         GetZhongziURLResponse ServiceSoap.GetZhongziURL(GetZhongziURLRequest request) {
             return base.Channel.GetZhongziURL(request);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetZhongziURL(string hash) {
             GetZhongziURLRequest inValue = new GetZhongziURLRequest();
             inValue.Body = new GetZhongziURLRequestBody();
@@ -122,13 +106,11 @@ namespace garnelio.VALLAVO {
             return retVal.Body.GetZhongziURLResult;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         GetListResponse ServiceSoap.GetList(GetListRequest request) {
             return base.Channel.GetList(request);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ZhongziListClass GetList(string keyWord, int page) {
             GetListRequest inValue = new GetListRequest();
             inValue.Body = new GetListRequestBody();
