@@ -63,9 +63,9 @@ namespace garnelio
         // 构造器
         public AddZZ(int mode_ , ZhongziClass z_ , string apiKey_, Form1 f_)
         {
-apiKey = "";
+            apiKey = "";
             xk = new garnelio.VALLAVO.ServiceSoapClient();
-InitializeComponent();
+            InitializeComponent();
             mode = mode_;
             z = z_;
             apiKey = apiKey_;
@@ -103,7 +103,7 @@ InitializeComponent();
                     break;
                 case string t when t == ResourceText.GetString(2814):
                     this.type1.Checked = true;
-                    this.skinRadioButton1_CheckedChanged(null, null);
+                    this.type1_CheckedChanged(null, null);
                     break;
                 case string t when t == ResourceText.GetString(2820):
                     this.type3.Checked = true;
@@ -121,7 +121,7 @@ InitializeComponent();
             this.Close();
         }
         
-        private void skinRadioButton1_CheckedChanged(object sender, System.EventArgs e)
+        private void type1_CheckedChanged(object sender, System.EventArgs e)
         {
             this.skinButton3.Visible = false;
             // Link types widen the content box to the title's width because the browse button is
@@ -159,8 +159,7 @@ InitializeComponent();
         /// </summary>
         public byte[] GetBytesByPath(string path)
         {
-            FileStream pFileStream = null;
-            pFileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
+            FileStream pFileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
             BinaryReader r = new BinaryReader(pFileStream);
             byte[] buffer = r.ReadBytes((int)pFileStream.Length);
             pFileStream.Flush();
@@ -202,7 +201,7 @@ InitializeComponent();
                     }
                     else
                     {
-                        string ee = "";
+                        string result = "";
                         // Disabled while the blocking service call runs so a second click cannot
                         // submit twice; it is re-enabled after a failed call and on every
                         // non-success reply, while success closes the form.
@@ -213,7 +212,7 @@ InitializeComponent();
                             // current text, whatever the type.
                             if (!this.skinCheckBox1.Checked)
                             {
-                                ee = xk.EditZhongzi(apiKey,z.id, this.title.Text.Trim(), v, this.url.Text.Trim(), this.skinCheckBox1.Checked, null, "","");
+                                result = xk.EditZhongzi(apiKey,z.id, this.title.Text.Trim(), v, this.url.Text.Trim(), this.skinCheckBox1.Checked, null, "","");
                             }
                             else if ((v==0))
                             {
@@ -221,18 +220,18 @@ InitializeComponent();
                                 // "C:\a.b\movie.part.zip" gives "zip"; a path with no dot gives
                                 // the whole path.
                                 string[] ss = this.url.Text.Trim().Split('.');
-                                string ttt = ResourceText.GetString(2990) + ss[ss.Length - 1].ToString();
+                                string geshi = ResourceText.GetString(2990) + ss[ss.Length - 1];
                                 // For a changed file the content argument is empty and the bytes
                                 // carry the file.
-                                ee = xk.EditZhongzi(apiKey, this.z.id, this.title.Text.Trim(), v, "", this.skinCheckBox1.Checked, this.GetBytesByPath(this.url.Text.Trim()), ttt,"");
+                                result = xk.EditZhongzi(apiKey, this.z.id, this.title.Text.Trim(), v, "", this.skinCheckBox1.Checked, this.GetBytesByPath(this.url.Text.Trim()), geshi,"");
                             }
                             else if (v == 1)
                             {
-                                ee = xk.EditZhongzi(apiKey,z.id, this.title.Text.Trim(), v, this.url.Text.Trim(), this.skinCheckBox1.Checked, null, "", "");
+                                result = xk.EditZhongzi(apiKey,z.id, this.title.Text.Trim(), v, this.url.Text.Trim(), this.skinCheckBox1.Checked, null, "", "");
                             }
                             else if (v == 2)
                             {
-                               ee = xk.EditZhongzi(apiKey, z.id, this.title.Text.Trim(), v, this.url.Text.Trim(), this.skinCheckBox1.Checked, null, "", this.psd.Text.Trim());
+                                result = xk.EditZhongzi(apiKey, z.id, this.title.Text.Trim(), v, this.url.Text.Trim(), this.skinCheckBox1.Checked, null, "", this.psd.Text.Trim());
                             }
                         }
                         catch (Exception exception)
@@ -241,11 +240,11 @@ InitializeComponent();
                             this.skinButton1.Enabled = true;
                             return;
                         }
-                        if (ee == ResourceText.GetString(3010))
+                        if (result == ResourceText.GetString(3010))
                         {
                             MessageBox.Show(ResourceText.GetString(3016));
                         }
-                        else if (ee == ResourceText.GetString(3046))
+                        else if (result == ResourceText.GetString(3046))
                         {
                             MessageBox.Show(ResourceText.GetString(3052));
                             // The main list is refreshed before closing so the new data shows at
@@ -255,7 +254,7 @@ InitializeComponent();
                         }
                         else
                         {
-                            MessageBox.Show(ResourceText.GetString(3064) + ee);
+                            MessageBox.Show(ResourceText.GetString(3064) + result);
                         }
                         this.skinButton1.Enabled = true;
                     }
@@ -278,11 +277,11 @@ InitializeComponent();
                             case 0:
                                 {
                                     string[] ss = this.url.Text.Trim().Split('.');
-                                    string ttt = ResourceText.GetString(2866) + ss[ss.Length - 1].ToString();
+                                    string geshi = ResourceText.GetString(2866) + ss[ss.Length - 1];
                                     byte[] bytes = GetBytesByPath(this.url.Text.Trim());
                                     // A file upload sends an empty content string and passes the
                                     // bytes plus the extension-based name.
-                                    r = xk.AddZhongzi(apiKey, this.title.Text.Trim(), v, "", bytes,ttt,"");
+                                    r = xk.AddZhongzi(apiKey, this.title.Text.Trim(), v, "", bytes,geshi,"");
                                     break;
                                 }
                             case 1:
@@ -528,7 +527,7 @@ InitializeComponent();
                 this.type1.TabIndex = 25;
                 this.type1.Text = ResourceText.GetString(3316);
                 this.type1.UseVisualStyleBackColor = false;
-                this.type1.CheckedChanged += new System.EventHandler(this.skinRadioButton1_CheckedChanged);
+                this.type1.CheckedChanged += new System.EventHandler(this.type1_CheckedChanged);
                 // 
                 // type2
                 // 
