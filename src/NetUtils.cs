@@ -65,7 +65,7 @@ namespace garnelio
             Socket socket = null;
             try
             {
-                int port = int.Parse(port_.ToString().Trim());
+                int port = int.Parse(port_.Trim());
                 string host = ip_;
 
                 IPAddress ip = IPAddress.Parse(host);
@@ -179,7 +179,7 @@ namespace garnelio
             int myin = n + 65536;
 
             //hex字符串 
-            string strUn = ResourceText.GetString(4284) + Convert.ToString(myin, 16).ToString();
+            string strUn = ResourceText.GetString(4284) + Convert.ToString(myin, 16);
             unicodeStr = UnescapeUnicode(strUn);
 
             return unicodeStr;
@@ -196,10 +196,10 @@ namespace garnelio
             int n = System.Convert.ToInt32(s[0]);
 
             //10进制转成16进制
-            string hex = System.Convert.ToString(n, 16).ToString();
+            string hex = System.Convert.ToString(n, 16);
 
             //16进制转成10进制
-            hex = System.Convert.ToString(n, 10).ToString();
+            hex = System.Convert.ToString(n, 10);
             n = int.Parse(hex) - 65536;
             return n;
         }
